@@ -181,7 +181,6 @@ namespace SSHMonitor
             dataGridViewDashboard.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
             dataGridViewDashboard.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewDashboard.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { serverName2, status, Action, Log });
-            dataGridViewDashboard.DataSource = bindingSourceServers;
             dataGridViewDashboard.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             dataGridViewDashboard.Location = new System.Drawing.Point(0, 3);
             dataGridViewDashboard.Name = "dataGridViewDashboard";
@@ -217,10 +216,11 @@ namespace SSHMonitor
             // dataGridViewServers
             // 
             dataGridViewServers.AutoGenerateColumns = false;
-            dataGridViewServers.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewServers.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             dataGridViewServers.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewServers.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { Server, IPAddress, Port, Username, Password, sshStartCommand, sshStopCommand, sshCheckCommand, sshCheckExpectedResult });
+            // Set after the columns: Mono measures the add-row's cells, which a column being added lacks.
+            dataGridViewServers.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewServers.DataSource = bindingSourceServers;
             dataGridViewServers.Location = new System.Drawing.Point(-4, 0);
             dataGridViewServers.Name = "dataGridViewServers";
@@ -231,6 +231,8 @@ namespace SSHMonitor
             dataGridViewServers.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(dataGridViewServers_DataError);
             dataGridViewServers.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(dataGridViewServers_RowsAdded);
             dataGridViewServers.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(dataGridViewServers_RowValidated);
+            // Mono raises no RowValidated, so the same copy also runs when the row is left.
+            dataGridViewServers.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(dataGridViewServers_RowValidated);
             dataGridViewServers.VisibleChanged += new System.EventHandler(dataGridViewServers_VisibleChanged);
             // 
             // Server
@@ -325,7 +327,6 @@ namespace SSHMonitor
             // dataGridViewCommands
             // 
             dataGridViewCommands.AutoGenerateColumns = false;
-            dataGridViewCommands.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewCommands.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             dataGridViewCommands.DataSource = bindingSourceCommands;
             dataGridViewCommands.Location = new System.Drawing.Point(-4, 0);

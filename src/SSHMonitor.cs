@@ -95,8 +95,9 @@ namespace SSHMonitor
             DataTable commands = sshDs.Tables["Commands"];
             bindingSourceCommands.DataSource = sshDs;
             bindingSourceCommands.DataMember = commands.TableName;
-            bindingSourceServers.DataSource = sshDs;
+            // DataMember first: Mono's grid fails on an empty table's list while the whole DataSet is bound.
             bindingSourceServers.DataMember = sshServers.TableName;
+            bindingSourceServers.DataSource = sshDs;
 
             DataGridViewComboBoxColumn sshStop = sshStopCommand;
             sshStop.ValueMember = "shortCode";
@@ -117,6 +118,8 @@ namespace SSHMonitor
             dataGridViewCommands.DataSource = bindingSourceCommands;
             dataGridViewCommands.AutoGenerateColumns = true;
             dataGridViewServers.DataSource = bindingSourceServers;
+            // Bound here, not in the designer: Mono maps columns to DataPropertyName only when a grid binds.
+            dataGridViewDashboard.DataSource = bindingSourceServers;
 
             // The timer ticks on the UI thread and reuses the "check all" handler. It starts off
             // and runs only after an interval is picked from the Refresh Speed menu.
@@ -163,6 +166,18 @@ namespace SSHMonitor
             if (System.IO.File.Exists("sshmonitorsettings.xml"))
             {
                 sshDs.ReadXml("sshmonitorsettings.xml");
+                // Mono's ReadXml leaves a missing element DBNull instead of the column's default.
+                foreach (DataRow row in serverDs.Rows)
+                {
+                    if (row.IsNull(col))
+                    {
+                        row[col] = col.DefaultValue;
+                    }
+                    if (row.IsNull(col2))
+                    {
+                        row[col2] = col2.DefaultValue;
+                    }
+                }
             }
             return sshDs;
         }
@@ -231,7 +246,8 @@ namespace SSHMonitor
                     if (serversDirtyCombo[e.RowIndex, col] == true)
                     {
                         var cell = dataGridViewServers.Rows[e.RowIndex].Cells[col] as DataGridViewComboBoxCell;
-                        DataRow myRow = sshDs.Tables["servers"].Rows[e.RowIndex];
+                        // The bound row, which a new row has before it reaches the table.
+                        DataRow myRow = ((DataRowView)dataGridViewServers.Rows[e.RowIndex].DataBoundItem).Row;
                         myRow[col] = cell.Value;
                         serversDirtyCombo[e.RowIndex, col] = false;
                     }
