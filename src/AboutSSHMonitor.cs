@@ -7,7 +7,8 @@ namespace SSHMonitor
         public AboutSSHMonitor()
         {
             InitializeComponent();
-            labelProduct.Text = Application.ProductName + " " + Application.ProductVersion;
+            var assembly = typeof(AboutSSHMonitor).Assembly.GetName();
+            labelProduct.Text = assembly.Name + " " + assembly.Version;
         }
     }
 }
