@@ -26,7 +26,7 @@ namespace SSHMonitor
 
         private void disconnectButton1_Click(object sender, EventArgs e)
         {
-            if (sshClient.IsConnected)
+            if (sshClient != null && sshClient.IsConnected)
             {
                 sshClient.Disconnect();
             }
@@ -73,12 +73,15 @@ namespace SSHMonitor
                 catch (Exception e)
                 {
                     error = e.Message;
+                    sshClient = null;
                     l("connectAndExecute(end)");
                     // The "zzz" part adds the local offset from UTC, for example "+02:00".
                     lastRefreshDate.Text = System.DateTime.Now.ToString("MM/dd/yy H:mm:ss zzz");
                     return "";
                 }
             }
+            // The client is disposed now, so the disconnect button must not reach it.
+            sshClient = null;
             l("connectAndExecute(end)");
             lastRefreshDate.Text = System.DateTime.Now.ToString("MM/dd/yy H:mm:ss zzz");
             return result;
@@ -207,7 +210,7 @@ namespace SSHMonitor
                         if (dataGridViewServers.Rows[row].Cells[col] is DataGridViewComboBoxCell)
                         {
                             var cell = dataGridViewServers.Rows[row].Cells[col] as DataGridViewComboBoxCell;
-                            DataRow myRow = dt.Rows[row];
+                            DataRow myRow = ((DataRowView)dataGridViewServers.Rows[row].DataBoundItem).Row;
                             cell.Value = myRow.ItemArray[col];
                         }
                     }
@@ -275,15 +278,15 @@ namespace SSHMonitor
         }
 
         /// <summary>
-        /// The grid row index is used directly as the table row index, so this assumes the rows
-        /// appear in table order.
+        /// Acts on the table row bound to the clicked grid row, which after a column sort is not
+        /// the row at the same index.
         /// </summary>
         private void dataGridViewDashboard_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Check for a valid row and column and make sure the button column was clicked
             if (e.RowIndex >= 0 && e.ColumnIndex == dataGridViewDashboard.Columns["Action"].Index)
             {
-                DataRow dr = sshDs.Tables["servers"].Rows[e.RowIndex];
+                DataRow dr = ((DataRowView)dataGridViewDashboard.Rows[e.RowIndex].DataBoundItem).Row;
                 l("action clicked:" + dr["action"] + " for " + dr["server"]);
 
                 string action = (string)dr["action"];
@@ -292,15 +295,11 @@ namespace SSHMonitor
                 {
                     // Perform Start
                     startServer(dr);
-                    // This runs after startServer, which already set action through its status
-                    // check, so this value replaces it.
-                    dr["action"] = "Stop";
                 }
                 else if (action == "Stop")
                 {
                     // Perform Stop
                     stopServer(dr);
-                    dr["action"] = "Start";
                 }
                 else if (action == "Check")
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.IO;
@@ -73,11 +74,12 @@ namespace SSHMonitor.Tests
             Assert.Equal("check", ServerRow(0)["sshStopCommand"]);
 
             ServerRow(1)["sshCheckExpectedResult"] = "down";
+            grid.Sort(grid.Columns["Server"], ListSortDirection.Descending);
             tabs.SelectedIndex = 0;
             Application.DoEvents();
             tabs.SelectedIndex = 1;
             Application.DoEvents();
-            Assert.Equal("down", grid.Rows[1].Cells["sshCheckExpectedResult"].Value);
+            Assert.Equal("down", grid.Rows[0].Cells["sshCheckExpectedResult"].Value);
         }
 
         [Fact]
@@ -99,17 +101,21 @@ namespace SSHMonitor.Tests
         [Fact]
         public void ActionButtonChecksStartsAndStops()
         {
-            WriteSettings(Server("one"));
+            // Sorted by name, "one" is the Dashboard's first row and the table's second.
+            WriteSettings(Server("two"), Server("one"));
             Open();
+            var dashboard = Get<DataGridView>("dataGridViewDashboard");
+            dashboard.Sort(dashboard.Columns["serverName2"], ListSortDirection.Ascending);
 
             ClickAction(0);
-            Assert.Equal(new object[] { "Offline", "Start", "DOWN\n" }, Status(0));
+            Assert.Equal(new object[] { "Offline", "Start", "DOWN\n" }, Status(1));
             ClickAction(0);
             Assert.True(File.Exists(Flag));
-            Assert.Equal(new object[] { "Online", "Stop", "UP\n" }, Status(0));
+            Assert.Equal(new object[] { "Online", "Stop", "UP\n" }, Status(1));
             ClickAction(0);
             Assert.False(File.Exists(Flag));
-            Assert.Equal(new object[] { "Offline", "Start", "DOWN\n" }, Status(0));
+            Assert.Equal(new object[] { "Offline", "Start", "DOWN\n" }, Status(1));
+            Assert.Equal("Unknown", ServerRow(0)["status"]);
         }
 
         [Fact]

@@ -38,6 +38,14 @@ namespace SSHMonitor.Tests
                 Assert.NotEqual("", ServerRow(row)["log"]);
             }
             Assert.Contains("denied", (string)ServerRow(0)["log"]);
+
+            // A failed Start or Stop keeps its action, so the user can retry it.
+            ServerRow(0)["action"] = "Start";
+            ServerRow(1)["action"] = "Stop";
+            ClickAction(0);
+            ClickAction(1);
+            Assert.Equal("Start", ServerRow(0)["action"]);
+            Assert.Equal("Stop", ServerRow(1)["action"]);
         }
     }
 }
