@@ -53,7 +53,7 @@ namespace SSHMonitor
             var connectionInfo = new PasswordConnectionInfo(host, port, user, pass);
 
             // Execute the command on a fresh client
-            using (var sshclient = sshClient = new SshClient(connectionInfo))
+            using (sshClient = new SshClient(connectionInfo))
             {
                 try
                 {
