@@ -89,9 +89,7 @@ namespace SSHMonitor
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // readDataFromXml also replaces the sshDs field, so this local and the field refer to
-            // the same DataSet that every handler later reads.
-            DataSet sshDs = readDataFromXml();
+            sshDs = readDataFromXml();
 
             // Populate the server form with data from the datasets
             DataTable sshServers = sshDs.Tables["Servers"];
@@ -102,21 +100,17 @@ namespace SSHMonitor
             bindingSourceServers.DataMember = sshServers.TableName;
             bindingSourceServers.DataSource = sshDs;
 
-            DataGridViewComboBoxColumn sshStop = sshStopCommand;
-            sshStop.ValueMember = "shortCode";
-            sshStop.DisplayMember = "shortCode";
+            sshStopCommand.ValueMember = "shortCode";
+            sshStopCommand.DisplayMember = "shortCode";
 
-            DataGridViewComboBoxColumn sshStart = sshStartCommand;
-            sshStart.ValueMember = "shortCode";
-            sshStart.DisplayMember = "shortCode";
+            sshStartCommand.ValueMember = "shortCode";
+            sshStartCommand.DisplayMember = "shortCode";
 
-            DataGridViewComboBoxColumn sshCheck = sshCheckCommand;
-            sshCheck.ValueMember = "shortCode";
-            sshCheck.DisplayMember = "shortCode";
+            sshCheckCommand.ValueMember = "shortCode";
+            sshCheckCommand.DisplayMember = "shortCode";
 
-            DataGridViewComboBoxColumn sshCheckExp = sshCheckExpectedResult;
-            sshCheckExp.ValueMember = "shortCode";
-            sshCheckExp.DisplayMember = "shortCode";
+            sshCheckExpectedResult.ValueMember = "shortCode";
+            sshCheckExpectedResult.DisplayMember = "shortCode";
 
             dataGridViewCommands.DataSource = bindingSourceCommands;
             dataGridViewCommands.AutoGenerateColumns = true;
