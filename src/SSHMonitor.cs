@@ -131,32 +131,32 @@ namespace SSHMonitor
 
             // The schema is built before ReadXml so the file's rows load into these columns;
             // servers saved without status or action pick up the defaults "Unknown" and "Check".
-            DataTable commandDs = sshDs.Tables.Add("Commands");
-            commandDs.Columns.Add("shortCode");
-            commandDs.Columns.Add("sshCommand");
+            DataTable commands = sshDs.Tables.Add("Commands");
+            commands.Columns.Add("shortCode");
+            commands.Columns.Add("sshCommand");
 
-            DataTable serverDs = sshDs.Tables.Add("Servers");
-            serverDs.Columns.Add("server");
-            serverDs.Columns.Add("hostname");
-            serverDs.Columns.Add("port");
-            serverDs.Columns.Add("username");
-            serverDs.Columns.Add("password");
-            serverDs.Columns.Add("sshStartCommand");
-            serverDs.Columns.Add("sshStopCommand");
-            serverDs.Columns.Add("sshCheckCommand");
-            serverDs.Columns.Add("sshCheckExpectedResult");
+            DataTable servers = sshDs.Tables.Add("Servers");
+            servers.Columns.Add("server");
+            servers.Columns.Add("hostname");
+            servers.Columns.Add("port");
+            servers.Columns.Add("username");
+            servers.Columns.Add("password");
+            servers.Columns.Add("sshStartCommand");
+            servers.Columns.Add("sshStopCommand");
+            servers.Columns.Add("sshCheckCommand");
+            servers.Columns.Add("sshCheckExpectedResult");
 
-            DataColumn col = new DataColumn();
-            col.ColumnName = "status";
-            col.DefaultValue = "Unknown";
-            serverDs.Columns.Add(col);
+            DataColumn statusColumn = new DataColumn();
+            statusColumn.ColumnName = "status";
+            statusColumn.DefaultValue = "Unknown";
+            servers.Columns.Add(statusColumn);
 
-            DataColumn col2 = new DataColumn();
-            col2.ColumnName = "action";
-            col2.DefaultValue = "Check";
-            serverDs.Columns.Add(col2);
+            DataColumn actionColumn = new DataColumn();
+            actionColumn.ColumnName = "action";
+            actionColumn.DefaultValue = "Check";
+            servers.Columns.Add(actionColumn);
 
-            serverDs.Columns.Add("log");
+            servers.Columns.Add("log");
 
             // The path is relative, so the file is looked up in the current working directory.
             // With no file, both tables start empty.
@@ -164,15 +164,15 @@ namespace SSHMonitor
             {
                 sshDs.ReadXml("sshmonitorsettings.xml");
                 // Mono's ReadXml leaves a missing element DBNull instead of the column's default.
-                foreach (DataRow row in serverDs.Rows)
+                foreach (DataRow row in servers.Rows)
                 {
-                    if (row.IsNull(col))
+                    if (row.IsNull(statusColumn))
                     {
-                        row[col] = col.DefaultValue;
+                        row[statusColumn] = statusColumn.DefaultValue;
                     }
-                    if (row.IsNull(col2))
+                    if (row.IsNull(actionColumn))
                     {
-                        row[col2] = col2.DefaultValue;
+                        row[actionColumn] = actionColumn.DefaultValue;
                     }
                 }
             }
