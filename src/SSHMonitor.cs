@@ -43,12 +43,12 @@ namespace SSHMonitor
         /// </summary>
         private String connectAndExecute(String host, int port, String user, String pass, String command, out String error)
         {
-            l("connectAndExecute(start)");
+            log("connectAndExecute(start)");
             lastRefreshDate.Text = "Working..";
             String result = "";
             error = "";
 
-            l("connectAndExecute - connectionInfo=" + user + "@" + host + ":" + port);
+            log("connectAndExecute - connectionInfo=" + user + "@" + host + ":" + port);
             //conn in form : uname@hostname:port
             var connectionInfo = new PasswordConnectionInfo(host, port, user, pass);
 
@@ -58,15 +58,15 @@ namespace SSHMonitor
                 try
                 {
                     sshClient.Connect();
-                    l("connectAndExecute - sshClient connected=" + sshClient.IsConnected);
+                    log("connectAndExecute - sshClient connected=" + sshClient.IsConnected);
 
                     if (sshClient.IsConnected)
                     {
-                        l("connectAndExecute - command=" + command);
+                        log("connectAndExecute - command=" + command);
                         var sshCommand = sshClient.RunCommand(command);
-                        l("sshCommand.ExitStatus=" + sshCommand.ExitStatus);
+                        log("sshCommand.ExitStatus=" + sshCommand.ExitStatus);
                         result = sshCommand.Result;
-                        l("sshCommand.Result=" + sshCommand.Result);
+                        log("sshCommand.Result=" + sshCommand.Result);
                         sshClient.Disconnect();
                     }
                 }
@@ -74,7 +74,7 @@ namespace SSHMonitor
                 {
                     error = e.Message;
                     sshClient = null;
-                    l("connectAndExecute(end)");
+                    log("connectAndExecute(end)");
                     // The "zzz" part adds the local offset from UTC, for example "+02:00".
                     lastRefreshDate.Text = System.DateTime.Now.ToString("MM/dd/yy H:mm:ss zzz");
                     return "";
@@ -82,7 +82,7 @@ namespace SSHMonitor
             }
             // The client is disposed now, so the disconnect button must not reach it.
             sshClient = null;
-            l("connectAndExecute(end)");
+            log("connectAndExecute(end)");
             lastRefreshDate.Text = System.DateTime.Now.ToString("MM/dd/yy H:mm:ss zzz");
             return result;
         }
@@ -222,7 +222,7 @@ namespace SSHMonitor
                 DataRow myRow = servers.Rows[row];
                 for (int col = 0; col < servers.Columns.Count; col++)
                 {
-                    l("i=" + row + ",j=" + col + ",value=" + myRow[col]);
+                    log("i=" + row + ",j=" + col + ",value=" + myRow[col]);
                 }
             }
         }
@@ -235,7 +235,7 @@ namespace SSHMonitor
         /// </summary>
         private void dataGridViewServers_RowValidated(object sender, DataGridViewCellEventArgs e)
         {
-            l("Row validated:" + e.RowIndex + " rows=" + sshDs.Tables["servers"].Rows.Count);
+            log("Row validated:" + e.RowIndex + " rows=" + sshDs.Tables["servers"].Rows.Count);
             for (int col = 0; col < dataGridViewServers.Rows[e.RowIndex].Cells.Count; col++)
             {
                 if (dataGridViewServers.Rows[e.RowIndex].Cells[col] is DataGridViewComboBoxCell)
@@ -257,7 +257,7 @@ namespace SSHMonitor
         /// </summary>
         private void dataGridViewServers_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            l("Cell value changed:" + e.RowIndex + "," + e.ColumnIndex + " rows=");
+            log("Cell value changed:" + e.RowIndex + "," + e.ColumnIndex + " rows=");
 
             // Mark changed combo box cells so they are copied back when the row is validated
             if (e.RowIndex >= 0 && dataGridViewServers.Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewComboBoxCell)
@@ -268,7 +268,7 @@ namespace SSHMonitor
 
         private void dataGridViewServers_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            l(e.Exception);
+            log(e.Exception);
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace SSHMonitor
             if (e.RowIndex >= 0 && e.ColumnIndex == dataGridViewDashboard.Columns["Action"].Index)
             {
                 DataRow dr = ((DataRowView)dataGridViewDashboard.Rows[e.RowIndex].DataBoundItem).Row;
-                l("action clicked:" + dr["action"] + " for " + dr["server"]);
+                log("action clicked:" + dr["action"] + " for " + dr["server"]);
 
                 string action = (string)dr["action"];
 
@@ -309,7 +309,7 @@ namespace SSHMonitor
         /// </summary>
         private String getCommand(String shortCode)
         {
-            l("getCommand(" + shortCode + ")");
+            log("getCommand(" + shortCode + ")");
             String command = "";
             for (int row = 0; row < sshDs.Tables["commands"].Rows.Count; row++)
             {
@@ -320,7 +320,7 @@ namespace SSHMonitor
                     break;
                 }
             }
-            l("command=" + command);
+            log("command=" + command);
             return command;
         }
 
@@ -331,7 +331,7 @@ namespace SSHMonitor
         /// </summary>
         private void startServer(DataRow dr)
         {
-            l("startServer(begin)");
+            log("startServer(begin)");
             String hostname = (String)dr["hostname"];
             int port = Convert.ToInt32(dr["port"]);
             String username = (String)dr["username"];
@@ -340,7 +340,7 @@ namespace SSHMonitor
             String command = getCommand((String)dr["sshStartCommand"]);
             String error;
             String result = connectAndExecute(hostname, port, username, password, command, out error);
-            l("result=" + result + " , error=" + error);
+            log("result=" + result + " , error=" + error);
 
             // On failure the action stays "Start" so the user can retry. The status check below
             // still runs and leaves action alone if it fails too.
@@ -356,12 +356,12 @@ namespace SSHMonitor
             }
 
             getServerStatus(dr);
-            l("startServer(end)");
+            log("startServer(end)");
         }
 
         private void stopServer(DataRow dr)
         {
-            l("stopServer(begin)");
+            log("stopServer(begin)");
             String hostname = (String)dr["hostname"];
             int port = Convert.ToInt32(dr["port"]);
             String username = (String)dr["username"];
@@ -370,7 +370,7 @@ namespace SSHMonitor
             String command = getCommand((String)dr["sshStopCommand"]);
             String error;
             String result = connectAndExecute(hostname, port, username, password, command, out error);
-            l("result=" + result + " , error=" + error);
+            log("result=" + result + " , error=" + error);
 
 
             // On failure the action stays "Stop" so the user can retry.
@@ -386,7 +386,7 @@ namespace SSHMonitor
             }
 
             getServerStatus(dr);
-            l("stopServer(end)");
+            log("stopServer(end)");
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace SSHMonitor
         /// </summary>
         private void getServerStatus(DataRow dr)
         {
-            l("getServerStatus(begin)");
+            log("getServerStatus(begin)");
             String hostname = (String)dr["hostname"];
             int port = Convert.ToInt32(dr["port"]);
             String username = (String)dr["username"];
@@ -431,14 +431,14 @@ namespace SSHMonitor
                 }
 
             }
-            l("getServerStatus(end)");
+            log("getServerStatus(end)");
         }
 
 
         /// <summary>
         /// Writes to the console only when VERBOSE_MODE is set; otherwise the message is dropped.
         /// </summary>
-        void l(String message)
+        void log(String message)
         {
             if (VERBOSE_MODE)
             {
@@ -446,7 +446,7 @@ namespace SSHMonitor
             }
         }
 
-        void l(Exception e)
+        void log(Exception e)
         {
             if (VERBOSE_MODE)
             {
