@@ -492,8 +492,8 @@ namespace SSHMonitor
 
         private void aboutSSHMonitorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var AboutSSHMonitor = new AboutSSHMonitor();
-            AboutSSHMonitor.Show();
+            var aboutSSHMonitor = new AboutSSHMonitor();
+            aboutSSHMonitor.Show();
         }
 
         private void saveChangesToolStripMenuItem_Click(object sender, EventArgs e)
