@@ -517,7 +517,7 @@ namespace SSHMonitor
         private void sToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Disabling before setting the interval restarts the count, so the first tick comes a
-            // full interval after the click. Example: 10 × 1000 ms = 10000.
+            // full interval after the click.
             timer.Enabled = false;
             timer.Interval = 10000; // 10 seconds
             timer.Enabled = true;
@@ -558,7 +558,6 @@ namespace SSHMonitor
         private void minutesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             timer.Enabled = false;
-            // 5 × 60 × 1000 ms = 300000.
             timer.Interval = 300000; // 5 minutes
             timer.Enabled = true;
             stoppedToolStripMenuItem.Checked = false;
@@ -572,7 +571,6 @@ namespace SSHMonitor
         private void hourToolStripMenuItem_Click(object sender, EventArgs e)
         {
             timer.Enabled = false;
-            // 60 × 60 × 1000 ms = 3600000.
             timer.Interval = 3600000; // 1 hour
             timer.Enabled = true;
             stoppedToolStripMenuItem.Checked = false;
