@@ -80,7 +80,7 @@ namespace SSHMonitor
                     return "";
                 }
             }
-            // The client is disposed now, so the disconnect button must not reach it.
+            // The client is disposed now, so disconnectButton1_Click must not reach it.
             sshClient = null;
             log("connectAndExecute(end)");
             lastRefreshDate.Text = System.DateTime.Now.ToString("MM/dd/yy H:mm:ss zzz");
